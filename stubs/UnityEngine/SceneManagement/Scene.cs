@@ -1,0 +1,6 @@
+// Stands in for Unity's engine: a loaded scene.
+namespace UnityEngine.SceneManagement {
+	public struct Scene {
+		public string name;
+	}
+}

@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+using static Scena;
+
+public class CreatureTests {
+
+	static readonly Vector3[] tocke = { new Vector3 (2f, 0f, 0f), new Vector3 (2f, 0f, -2f), new Vector3 (0f, 0f, -2f) };
+	static readonly Vector3 dalec = new Vector3 (0f, 0f, -60f);
+
+	static Color Barva (dynamic s) {
+		return s.meshRendererFlag.material.color;
+	}
+
+	static void Zazeni (GameObject o) {
+		o.SendMessage ("Awake");
+		o.SendMessage ("Start");
+	}
+
+	// Patrols its waypoints in order and wraps, then chases a target put straight ahead.
+	static void PatrolsAndChases (dynamic s, GameObject tarca) {
+		GameObject o = s.gameObject;
+		List<Vector3> cilji = new List<Vector3> ();
+		for (int i = 0; i < 12; i++) {
+			Okvir (o);
+			Vector3 cilj = s.navMeshAgent.destination;
+			if (cilji.Count == 0 || !cilji [cilji.Count - 1].Equals (cilj))
+				cilji.Add (cilj);
+		}
+		Assert.Equal (tocke.Append (tocke [0]), cilji.Take (4));
+		Assert.Equal (Color.green, Barva (s));
+
+		tarca.transform.position = o.transform.position + new Vector3 (0f, 0f, 5f);
+		Okvir (o, 2);
+		Assert.Equal (Color.red, Barva (s));
+		Assert.Same (tarca.transform, s.chaseTarget);
+		Assert.Equal (tarca.transform.position, (Vector3)s.navMeshAgent.destination);
+	}
+
+	// Loses sight: stands and turns, chases what it comes to face, else patrols after searchingDuration.
+	static void Searches (dynamic s, GameObject tarca) {
+		GameObject o = s.gameObject;
+		tarca.transform.position = o.transform.position + dalec;
+		Okvir (o, 2);
+		Vector3 kje = o.transform.position;
+		Assert.Equal (Color.yellow, Barva (s));
+		Assert.Equal (30f, o.transform.eulerAngles.y);
+
+		tarca.transform.position = o.transform.position + new Vector3 (10f, 0f, 0f);
+		Okvir (o, 3);
+		Assert.Equal (Color.yellow, Barva (s));
+		Assert.Equal (kje, o.transform.position);
+		Okvir (o);
+		Assert.Equal (Color.red, Barva (s));
+
+		tarca.transform.position = o.transform.position + dalec;
+		Okvir (o, 2);
+		Assert.Equal (Color.yellow, Barva (s));
+		Okvir (o, 16);
+		Assert.Equal (Color.green, Barva (s));
+	}
+
+	// Contact puts it in alert; every half second in range it hits the target and pays for it,
+	// until the target's health is gone and its Animator gets "Die".
+	static void Fights (GameObject o, GameObject tarca, Func<int> zdravje, Func<int> lastno, bool umre = true) {
+		Collider c = tarca.GetComponent<Collider> ();
+		o.SendMessage ("OnTriggerEnter", c);
+		Okvir (o, 2);
+		Assert.Equal (Color.yellow, o.GetComponent<MeshRenderer> ().material.color);
+		Assert.Equal ((90, 70), (zdravje (), lastno ()));
+		o.SendMessage ("OnTriggerExit", c);
+		Okvir (o, 4);
+		Assert.Equal ((90, 70), (zdravje (), lastno ()));
+		o.SendMessage ("OnTriggerEnter", c);
+		Okvir (o, 30);
+		Assert.Equal ((0, -200), (zdravje (), lastno ()));
+		Assert.Equal (umre, tarca.GetComponent<Animator> ().GetBool ("Die"));
+	}
+
+	[Fact]
+	public void AntigenRoams () {
+		SceneManager.LoadScene ("test");
+		StatePatternAntigen s = Bitje<StatePatternAntigen> ("Antigen(Clone)");
+		s.gameObject.AddComponent<AntigenHealth> ();
+		Transform[][] poti = Enumerable.Range (1, 3).Select (i => Poti ("AntigenWaypointController" + i, tocke).wpts).ToArray ();
+		GameObject tarca = Tarca<PlayerHealth> ("Player", dalec);
+		Zazeni (s.gameObject);
+		Assert.Equal ("Antigen", s.gameObject.name);
+		Assert.Contains (s.wayPoints, poti);
+		PatrolsAndChases (s, tarca);
+		Searches (s, tarca);
+	}
+
+	[Fact]
+	public void AntigenFights () {
+		SceneManager.LoadScene ("test");
+		StatePatternAntigen s = Bitje<StatePatternAntigen> ("Antigen");
+		AntigenHealth lastno = s.gameObject.AddComponent<AntigenHealth> ();
+		Poti ("AntigenWaypointController1", tocke);
+		Poti ("AntigenWaypointController2", tocke);
+		Poti ("AntigenWaypointController3", tocke);
+		GameObject tarca = Tarca<PlayerHealth> ("Player", dalec);
+		Zazeni (s.gameObject);
+		Fights (s.gameObject, tarca, () => tarca.GetComponent<PlayerHealth> ().health, () => lastno.currentHealth, false);
+	}
+
+	[Fact]
+	public void HellephantRoamsAndFights () {
+		SceneManager.LoadScene ("test");
+		StatePatternHellephant s = Bitje<StatePatternHellephant> ("Hellephant");
+		HellephantHealth lastno = s.gameObject.AddComponent<HellephantHealth> ();
+		Poti ("HellephantWaypointController", tocke);
+		GameObject tarca = Tarca<AntigenHealth> ("Antigen", dalec);
+		Zazeni (s.gameObject);
+		PatrolsAndChases (s, tarca);
+		tarca.transform.position = dalec;
+		Okvir (s.gameObject, 2);
+		Assert.Equal (Color.red, Barva (s));
+		s.currentStateHellephant = s.patrolStateHellephant;
+		Fights (s.gameObject, tarca, () => tarca.GetComponent<AntigenHealth> ().currentHealth, () => lastno.currentHealth, false);
+	}
+
+	[Fact]
+	public void AntibodyRoamsAndFights () {
+		SceneManager.LoadScene ("test");
+		StatePatternAntibody s = Bitje<StatePatternAntibody> ("Antibody");
+		AntibodyHealth lastno = s.gameObject.AddComponent<AntibodyHealth> ();
+		Poti ("AntibodyWaypointController", tocke);
+		GameObject tarca = Tarca<AntigenHealth> ("Antigen", dalec);
+		Zazeni (s.gameObject);
+		PatrolsAndChases (s, tarca);
+		Searches (s, tarca);
+		Fights (s.gameObject, tarca, () => tarca.GetComponent<AntigenHealth> ().currentHealth, () => lastno.currentHealth);
+	}
+
+	[Fact]
+	public void ZombearRoams () {
+		SceneManager.LoadScene ("test");
+		StatePatternZombear s = Bitje<StatePatternZombear> ("Zombear");
+		Poti ("ZombearWaypointController", tocke);
+		GameObject tarca = Tarca<PlayerHealth> ("Player", dalec);
+		Zazeni (s.gameObject);
+		PatrolsAndChases (s, tarca);
+		Searches (s, tarca);
+	}
+}
