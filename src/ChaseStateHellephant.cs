@@ -24,10 +24,8 @@ public class ChaseStateHellephant : IEHellephantState {
 		
 	}
 
-	/// <summary>
-	/// This transition is empty, so losing sight in Look leaves the hellephant in chase.
-	/// </summary>
 	public void ToAlertStateHellephant () {
+		hellephant.currentStateHellephant = hellephant.alertStateHellephant;
 	}
 
 	public void ToChaseStateHellephant () {

@@ -118,6 +118,7 @@ public class StatePatternAntigen : MonoBehaviour {
 		if (trenutniAntigenSovraznikO
 		    && trenutniAntigenSovraznikHealth.health <= 0f)
 		{
+			trenutniAntigenSovraznikAnimator.SetTrigger ("Die");
 		}
 	}
 		

@@ -28,6 +28,7 @@ public class StatePatternHellephant : MonoBehaviour {
 
 	private GameObject antigenO;
 	private AntigenHealth antigenHealth;
+	private Animator antigenAnimator;
 	private bool antigenInRange;
 	private float timer;
 	private WaypointController waypointController;
@@ -68,6 +69,7 @@ public class StatePatternHellephant : MonoBehaviour {
 			antigenHealth = antigenO.GetComponent<AntigenHealth> ();
 			if (antigenHealth == null)
 				Debug.Log ("antigenHealth not found");
+			antigenAnimator = antigenO.GetComponent<Animator> ();
 		}
 
 		// Drops the last 7 characters of a name ending in ')'. A 17-character name keeps 10
@@ -104,6 +106,7 @@ public class StatePatternHellephant : MonoBehaviour {
 		// The health check is guarded by antigenHealth, because the target may lack that
 		// component.
 		if (antigenO && antigenHealth && antigenHealth.currentHealth <= 0f) {
+			antigenAnimator.SetTrigger ("Die");
 		}
 	}
 		
@@ -113,6 +116,7 @@ public class StatePatternHellephant : MonoBehaviour {
 			antigenHealth = antigenO.GetComponent<AntigenHealth> ();
 			if (antigenHealth == null)
 				Debug.Log ("antigenHealth not found");
+			antigenAnimator = antigenO.GetComponent<Animator> ();
 			antigenInRange = true;
 		}
 

@@ -65,7 +65,7 @@ public class CreatureTests {
 
 	// Contact puts it in alert; every half second in range it hits the target and pays for it,
 	// until the target's health is gone and its Animator gets "Die".
-	static void Fights (GameObject o, GameObject tarca, Func<int> zdravje, Func<int> lastno, bool umre = true) {
+	static void Fights (GameObject o, GameObject tarca, Func<int> zdravje, Func<int> lastno) {
 		Collider c = tarca.GetComponent<Collider> ();
 		o.SendMessage ("OnTriggerEnter", c);
 		Okvir (o, 2);
@@ -77,7 +77,7 @@ public class CreatureTests {
 		o.SendMessage ("OnTriggerEnter", c);
 		Okvir (o, 30);
 		Assert.Equal ((0, -200), (zdravje (), lastno ()));
-		Assert.Equal (umre, tarca.GetComponent<Animator> ().GetBool ("Die"));
+		Assert.True (tarca.GetComponent<Animator> ().GetBool ("Die"));
 	}
 
 	[Fact]
@@ -104,7 +104,7 @@ public class CreatureTests {
 		Poti ("AntigenWaypointController3", tocke);
 		GameObject tarca = Tarca<PlayerHealth> ("Player", dalec);
 		Zazeni (s.gameObject);
-		Fights (s.gameObject, tarca, () => tarca.GetComponent<PlayerHealth> ().health, () => lastno.currentHealth, false);
+		Fights (s.gameObject, tarca, () => tarca.GetComponent<PlayerHealth> ().health, () => lastno.currentHealth);
 	}
 
 	[Fact]
@@ -116,11 +116,8 @@ public class CreatureTests {
 		GameObject tarca = Tarca<AntigenHealth> ("Antigen", dalec);
 		Zazeni (s.gameObject);
 		PatrolsAndChases (s, tarca);
-		tarca.transform.position = dalec;
-		Okvir (s.gameObject, 2);
-		Assert.Equal (Color.red, Barva (s));
-		s.currentStateHellephant = s.patrolStateHellephant;
-		Fights (s.gameObject, tarca, () => tarca.GetComponent<AntigenHealth> ().currentHealth, () => lastno.currentHealth, false);
+		Searches (s, tarca);
+		Fights (s.gameObject, tarca, () => tarca.GetComponent<AntigenHealth> ().currentHealth, () => lastno.currentHealth);
 	}
 
 	[Fact]
