@@ -4,15 +4,22 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
-using static Scena;
+using static Program;
+
+[assembly: CollectionBehavior (DisableTestParallelization = true)]
 
 public class CreatureTests {
 
-	static readonly Vector3[] tocke = { new Vector3 (2f, 0f, 0f), new Vector3 (2f, 0f, -2f), new Vector3 (0f, 0f, -2f) };
 	static readonly Vector3 dalec = new Vector3 (0f, 0f, -60f);
 
 	static Color Barva (dynamic s) {
 		return s.meshRendererFlag.material.color;
+	}
+
+	static void Okvir (GameObject o, int stevilo = 1) {
+		Time.deltaTime = 0.25f;
+		for (int i = 0; i < stevilo; i++)
+			o.SendMessage ("Update");
 	}
 
 	static void Zazeni (GameObject o) {
@@ -30,7 +37,8 @@ public class CreatureTests {
 			if (cilji.Count == 0 || !cilji [cilji.Count - 1].Equals (cilj))
 				cilji.Add (cilj);
 		}
-		Assert.Equal (tocke.Append (tocke [0]), cilji.Take (4));
+		Transform[] tocke = s.wayPoints;
+		Assert.Equal (tocke.Append (tocke [0]).Select (t => t.position), cilji.Take (4));
 		Assert.Equal (Color.green, Barva (s));
 
 		tarca.transform.position = o.transform.position + new Vector3 (0f, 0f, 5f);
@@ -83,9 +91,9 @@ public class CreatureTests {
 	[Fact]
 	public void AntigenRoams () {
 		SceneManager.LoadScene ("test");
-		StatePatternAntigen s = Bitje<StatePatternAntigen> ("Antigen(Clone)");
+		StatePatternAntigen s = Bitje<StatePatternAntigen> ("Antigen(Clone)", new Vector3 ());
 		s.gameObject.AddComponent<AntigenHealth> ();
-		Transform[][] poti = Enumerable.Range (1, 3).Select (i => Poti ("AntigenWaypointController" + i, tocke).wpts).ToArray ();
+		Transform[][] poti = Enumerable.Range (1, 3).Select (i => Poti ("AntigenWaypointController" + i, new Vector3 ()).wpts).ToArray ();
 		GameObject tarca = Tarca<PlayerHealth> ("Player", dalec);
 		Zazeni (s.gameObject);
 		Assert.Equal ("Antigen", s.gameObject.name);
@@ -97,11 +105,10 @@ public class CreatureTests {
 	[Fact]
 	public void AntigenFights () {
 		SceneManager.LoadScene ("test");
-		StatePatternAntigen s = Bitje<StatePatternAntigen> ("Antigen");
+		StatePatternAntigen s = Bitje<StatePatternAntigen> ("Antigen", new Vector3 ());
 		AntigenHealth lastno = s.gameObject.AddComponent<AntigenHealth> ();
-		Poti ("AntigenWaypointController1", tocke);
-		Poti ("AntigenWaypointController2", tocke);
-		Poti ("AntigenWaypointController3", tocke);
+		for (int i = 1; i <= 3; i++)
+			Poti ("AntigenWaypointController" + i, new Vector3 ());
 		GameObject tarca = Tarca<PlayerHealth> ("Player", dalec);
 		Zazeni (s.gameObject);
 		Fights (s.gameObject, tarca, () => tarca.GetComponent<PlayerHealth> ().health, () => lastno.currentHealth);
@@ -110,9 +117,9 @@ public class CreatureTests {
 	[Fact]
 	public void HellephantRoamsAndFights () {
 		SceneManager.LoadScene ("test");
-		StatePatternHellephant s = Bitje<StatePatternHellephant> ("Hellephant");
+		StatePatternHellephant s = Bitje<StatePatternHellephant> ("Hellephant", new Vector3 ());
 		HellephantHealth lastno = s.gameObject.AddComponent<HellephantHealth> ();
-		Poti ("HellephantWaypointController", tocke);
+		Poti ("HellephantWaypointController", new Vector3 ());
 		GameObject tarca = Tarca<AntigenHealth> ("Antigen", dalec);
 		Zazeni (s.gameObject);
 		PatrolsAndChases (s, tarca);
@@ -123,9 +130,9 @@ public class CreatureTests {
 	[Fact]
 	public void AntibodyRoamsAndFights () {
 		SceneManager.LoadScene ("test");
-		StatePatternAntibody s = Bitje<StatePatternAntibody> ("Antibody");
+		StatePatternAntibody s = Bitje<StatePatternAntibody> ("Antibody", new Vector3 ());
 		AntibodyHealth lastno = s.gameObject.AddComponent<AntibodyHealth> ();
-		Poti ("AntibodyWaypointController", tocke);
+		Poti ("AntibodyWaypointController", new Vector3 ());
 		GameObject tarca = Tarca<AntigenHealth> ("Antigen", dalec);
 		Zazeni (s.gameObject);
 		PatrolsAndChases (s, tarca);
@@ -136,8 +143,8 @@ public class CreatureTests {
 	[Fact]
 	public void ZombearRoams () {
 		SceneManager.LoadScene ("test");
-		StatePatternZombear s = Bitje<StatePatternZombear> ("Zombear");
-		Poti ("ZombearWaypointController", tocke);
+		StatePatternZombear s = Bitje<StatePatternZombear> ("Zombear", new Vector3 ());
+		Poti ("ZombearWaypointController", new Vector3 ());
 		GameObject tarca = Tarca<PlayerHealth> ("Player", dalec);
 		Zazeni (s.gameObject);
 		PatrolsAndChases (s, tarca);

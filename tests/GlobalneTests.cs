@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
-using static Scena;
+using static Program;
 
 public class GlobalneTests {
 
@@ -19,6 +19,7 @@ public class GlobalneTests {
 		Screen.height = 768;
 		globalne.projektCellTour = true;
 		globalne.semVstartFile = true;
+		SceneManager.LoadScene ("start");
 		globalne g = Meni ();
 		g.gameObject.SendMessage ("Awake");
 		return g;
