@@ -36,8 +36,9 @@ public static class Program {
 		Poti ("AntibodyWaypointController", antibody.transform.position);
 		Poti ("ZombearWaypointController", zombear.transform.position);
 		bitja = new[] { antigen.gameObject, hellephant.gameObject, antibody.gameObject, zombear.gameObject };
-		tarce = new[] { Tarca<PlayerHealth> ("Player", Dalec (antigen)), Tarca<AntigenHealth> ("Antigen", Dalec (hellephant)),
-			Tarca<AntigenHealth> ("Antigen", Dalec (antibody)), Tarca<PlayerHealth> ("Player", Dalec (zombear)) };
+		tarce = new[] { Tarca<PlayerHealth> ("Player", new Vector3 ()), Tarca<AntigenHealth> ("Antigen", new Vector3 ()),
+			Tarca<AntigenHealth> ("Antigen", new Vector3 ()), Tarca<PlayerHealth> ("Player", new Vector3 ()) };
+		Premakni (new Vector3 (0f, 0f, -60f));
 		g = Meni ();
 		List<GameObject> vsi = new List<GameObject> (bitja) { g.gameObject };
 		vsi.ForEach (o => o.SendMessage ("Awake"));
@@ -78,10 +79,6 @@ public static class Program {
 		Igraj ("press home", 1, g.gumbHomeUkaz);
 		Igraj ("press credits", 1, g.gumbCreditsUkaz);
 		Igraj ("press quit", 1, g.gumbQuitUkaz);
-	}
-
-	static Vector3 Dalec (Component bitje) {
-		return bitje.transform.position + new Vector3 (0f, 0f, -60f);
 	}
 
 	static void Premakni (Vector3 kam) {
