@@ -114,12 +114,12 @@ public class CreatureTests {
 		Fights (s.gameObject, tarca, () => tarca.GetComponent<PlayerHealth> ().health, () => lastno.currentHealth);
 	}
 
-	[Fact]
-	public void HellephantRoamsAndFights () {
+	// The hellephant and the antibody both hunt an "Antigen" and pay with a health of their own.
+	static void RoamsAndFights<TS, TH> (string ime) where TS : MonoBehaviour, new () where TH : MonoBehaviour, new () {
 		SceneManager.LoadScene ("test");
-		StatePatternHellephant s = Bitje<StatePatternHellephant> ("Hellephant", new Vector3 ());
-		HellephantHealth lastno = s.gameObject.AddComponent<HellephantHealth> ();
-		Poti ("HellephantWaypointController", new Vector3 ());
+		TS s = Bitje<TS> (ime, new Vector3 ());
+		dynamic lastno = s.gameObject.AddComponent<TH> ();
+		Poti (ime + "WaypointController", new Vector3 ());
 		GameObject tarca = Tarca<AntigenHealth> ("Antigen", dalec);
 		Zazeni (s.gameObject);
 		PatrolsAndChases (s, tarca);
@@ -128,16 +128,13 @@ public class CreatureTests {
 	}
 
 	[Fact]
+	public void HellephantRoamsAndFights () {
+		RoamsAndFights<StatePatternHellephant, HellephantHealth> ("Hellephant");
+	}
+
+	[Fact]
 	public void AntibodyRoamsAndFights () {
-		SceneManager.LoadScene ("test");
-		StatePatternAntibody s = Bitje<StatePatternAntibody> ("Antibody", new Vector3 ());
-		AntibodyHealth lastno = s.gameObject.AddComponent<AntibodyHealth> ();
-		Poti ("AntibodyWaypointController", new Vector3 ());
-		GameObject tarca = Tarca<AntigenHealth> ("Antigen", dalec);
-		Zazeni (s.gameObject);
-		PatrolsAndChases (s, tarca);
-		Searches (s, tarca);
-		Fights (s.gameObject, tarca, () => tarca.GetComponent<AntigenHealth> ().currentHealth, () => lastno.currentHealth);
+		RoamsAndFights<StatePatternAntibody, AntibodyHealth> ("Antibody");
 	}
 
 	[Fact]
