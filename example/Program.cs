@@ -44,10 +44,8 @@ public static class Program {
 		vsi.ForEach (o => o.SendMessage ("Awake"));
 		vsi.ForEach (o => o.SendMessage ("Start"));
 
-		Opazuj ("Antigen", () => Zastava (antigen.meshRendererFlag));
-		Opazuj ("Hellephant", () => Zastava (hellephant.meshRendererFlag));
-		Opazuj ("Antibody", () => Zastava (antibody.meshRendererFlag));
-		Opazuj ("Zombear", () => Zastava (zombear.meshRendererFlag));
+		foreach (GameObject o in bitja)
+			Opazuj (o.name, () => Zastava (o.GetComponent<MeshRenderer> ()));
 		Opazuj ("Antigen's AntigenHealth", () => antigenH.currentHealth);
 		Opazuj ("Hellephant's HellephantHealth", () => hellephantH.currentHealth);
 		Opazuj ("Antibody's AntibodyHealth", () => antibodyH.currentHealth);
