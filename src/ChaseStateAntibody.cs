@@ -55,16 +55,17 @@ public class ChaseStateAntibody : IEAntibodyState {
                 ToAlertStateAntibody();
             }
         }
+        else
+            ToAlertStateAntibody();
             
     }
 
 	/// <summary>
-	/// Chase does not check chaseTarget itself. It relies on chaseTarget having been set before
-	/// entering this state.
+	/// A target destroyed since Look is not followed; Look has already dropped to alert.
 	/// </summary>
 	void Chase () {
 		antibody.meshRendererFlag.material.color = Color.red;
-        if (antibody.navMeshAgent.enabled)
+        if (antibody.chaseTarget && antibody.navMeshAgent.enabled)
         {
             antibody.navMeshAgent.destination = antibody.chaseTarget.position;
             antibody.navMeshAgent.Resume();

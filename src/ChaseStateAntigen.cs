@@ -55,16 +55,17 @@ public class ChaseStateAntigen : IEAntigenState {
                 ToAlertStateAntigen();
             }
         }
+        else
+            ToAlertStateAntigen();
             
     }
 
 	/// <summary>
-	/// Chase does not check chaseTarget itself. It relies on chaseTarget having been set before
-	/// entering this state.
+	/// A target destroyed since Look is not followed; Look has already dropped to alert.
 	/// </summary>
 	void Chase () {
 		antigen.meshRendererFlag.material.color = Color.red;
-        if (antigen.navMeshAgent.enabled)
+        if (antigen.chaseTarget && antigen.navMeshAgent.enabled)
         {
             antigen.navMeshAgent.destination = antigen.chaseTarget.position;
             antigen.navMeshAgent.Resume();

@@ -51,6 +51,8 @@ public class ChaseStateHellephant : IEHellephantState {
 				ToAlertStateHellephant();
 			}
 		}
+		else
+			ToAlertStateHellephant();
 
 	}
 

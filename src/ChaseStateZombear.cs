@@ -55,16 +55,17 @@ public class ChaseStateZombear : IEZombearState {
                 ToAlertStateZombear();
             }
         }
+        else
+            ToAlertStateZombear();
             
     }
 
 	/// <summary>
-	/// Chase does not check chaseTarget itself. It relies on chaseTarget having been set before
-	/// entering this state.
+	/// A target destroyed since Look is not followed; Look has already dropped to alert.
 	/// </summary>
 	void Chase () {
 		zombear.meshRendererFlag.material.color = Color.red;
-        if (zombear.navMeshAgent.enabled)
+        if (zombear.chaseTarget && zombear.navMeshAgent.enabled)
         {
             zombear.navMeshAgent.destination = zombear.chaseTarget.position;
             zombear.navMeshAgent.Resume();

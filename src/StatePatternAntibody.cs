@@ -131,7 +131,7 @@ public class StatePatternAntibody : MonoBehaviour {
 
         // Every frame the target's health is at zero or below, the Die trigger is set again, not
         // just once.
-        if (trenutniAntibodySovraznikO &&
+        if (trenutniAntibodySovraznikO && trenutniAntibodySovraznikHealth &&
             trenutniAntibodySovraznikHealth.currentHealth <= 0f)
         {
             trenutniAntibodySovraznikAnimator.SetTrigger("Die");
@@ -179,7 +179,7 @@ public class StatePatternAntibody : MonoBehaviour {
         {
             // Both sides take damage only while the target is still alive. With the defaults, 10
             // is dealt and 30 is taken every 0.5 s.
-            if (trenutniAntibodySovraznikHealth.currentHealth > 0)
+            if (trenutniAntibodySovraznikHealth && trenutniAntibodySovraznikHealth.currentHealth > 0)
             {
                 trenutniAntibodySovraznikHealth.TakeDamage(attackDamage);
                 antibodyHealth.TakeDamage(stopnjaLastnePoskodbe, antibodyHealth.transform.position);

@@ -115,7 +115,7 @@ public class StatePatternAntigen : MonoBehaviour {
 		)
 			Attack ();
 
-		if (trenutniAntigenSovraznikO
+		if (trenutniAntigenSovraznikO && trenutniAntigenSovraznikHealth
 		    && trenutniAntigenSovraznikHealth.health <= 0f)
 		{
 			trenutniAntigenSovraznikAnimator.SetTrigger ("Die");
@@ -159,7 +159,7 @@ public class StatePatternAntigen : MonoBehaviour {
 		{
 			// The target is hit and this creature pays stopnjaLastnePoskodbe only while the
 			// target's health is above zero.
-			if (trenutniAntigenSovraznikHealth.health > 0)
+			if (trenutniAntigenSovraznikHealth && trenutniAntigenSovraznikHealth.health > 0)
 			{
 				trenutniAntigenSovraznikHealth.TakeDamage(attackDamage);
 				antigenHealth.TakeDamage(stopnjaLastnePoskodbe);

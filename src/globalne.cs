@@ -297,14 +297,14 @@ public class globalne : MonoBehaviour
 	public static bool semVstartFile;
 
 	/// <summary>
-	/// Both language flags can be true: when they are, the kitajscina block runs last, so the
+	/// Both language flags can be true: when they are, only the kitajscina block runs, so the
 	/// Chinese canvas and objektAnim0Chnlg end up chosen and the English ones hidden. With both
 	/// false, CanvasO keeps its inspector value.
 	/// </summary>
 	void Awake()
 	{
 		//language en/ch
-		if (anglescina)
+		if (anglescina && !kitajscina)
 		{
 			// Hide the other language's starting item first, then look up the one to keep. Find
 			// skips inactive objects, so the kept one must still be active in the scene.

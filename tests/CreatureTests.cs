@@ -69,6 +69,15 @@ public class CreatureTests {
 		Assert.Equal (Color.yellow, Barva (s));
 		Okvir (o, 16);
 		Assert.Equal (Color.green, Barva (s));
+
+		// A chased target that is destroyed is lost as one out of sight.
+		GameObject druga = Tarca<MeshRenderer> (tarca.tag, o.transform.position + o.transform.forward * 5f);
+		Okvir (o, 2);
+		UnityEngine.Object.Destroy (druga);
+		Okvir (o, 2);
+		Assert.Equal (Color.yellow, Barva (s));
+		Okvir (o, 16);
+		Assert.Equal (Color.green, Barva (s));
 	}
 
 	// Contact puts it in alert; every half second in range it hits the target and pays for it,
@@ -86,6 +95,12 @@ public class CreatureTests {
 		Okvir (o, 30);
 		Assert.Equal ((0, -200), (zdravje (), lastno ()));
 		Assert.True (tarca.GetComponent<Animator> ().GetBool ("Die"));
+
+		// A tagged contact without a health component is not hit.
+		GameObject gola = Tarca<MeshRenderer> (tarca.tag, dalec);
+		o.SendMessage ("OnTriggerEnter", gola.GetComponent<Collider> ());
+		Okvir (o, 2);
+		Assert.Equal (-200, lastno ());
 	}
 
 	[Fact]

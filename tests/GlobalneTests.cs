@@ -53,6 +53,16 @@ public class GlobalneTests {
 		Assert.Equal (new Vector2 (0f, -277f), Rt ("MenuTabla").anchoredPosition);
 		Assert.Equal (new Vector2 (360f, -277f), Rt ("menuScrollbar").anchoredPosition);
 		Assert.Equal (new Vector2 (-290f, 20f), Rt ("loadingMsg").anchoredPosition);
+
+		// With both languages set, the Chinese canvas is kept.
+		globalne.anglescina = true;
+		try {
+			Zazeni ();
+		} finally {
+			globalne.anglescina = false;
+		}
+		Assert.Null (GameObject.Find ("CanvasEng0"));
+		Assert.Equal (new Vector2 (800f, 600f), GameObject.Find ("CanvasChn0").GetComponent<CanvasScaler> ().referenceResolution);
 	}
 
 	[Fact]

@@ -6,7 +6,7 @@ using System.Reflection;
 namespace UnityEngine {
 	public class GameObject : Object {
 		internal static List<GameObject> scene = new List<GameObject> ();
-		private readonly List<Component> components = new List<Component> ();
+		internal readonly List<Component> components = new List<Component> ();
 		public string tag = "Untagged";
 		public bool activeSelf { get; private set; } = true;
 		public Transform transform { get; private set; }
